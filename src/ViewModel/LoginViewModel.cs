@@ -79,14 +79,12 @@ namespace ManageProfileTELVIDEX.ViewModel
         {
             if (p == null) return;
 
-            if (IsCheckBox)
-            {
-                File.WriteAllText("Pwd.txt", $"{UserName}|{Password}");
-            }
-            
-
             if (Password == "admin")
             {
+                if (IsCheckBox)
+                {
+                    File.WriteAllText("Pwd.txt", $"{UserName}|{Password}");
+                }
                 IsLogin = true;
                 p.Close();
             }
